@@ -4,6 +4,11 @@ using UnityEngine;
 public partial class BallController : MonoBehaviour
 {
     public int speed=10;
+    public GameObject plate;
+    public bool die;
+    public int bricksNum;
+    private Rigidbody2D rb2D,plateRb2D;
+    private bool followPlate;
     private void Start(){
         plateRb2D = plate.GetComponent<Rigidbody2D>();
         rb2D=GetComponent<Rigidbody2D>();

@@ -4,6 +4,9 @@ using UnityEngine.UI;
 
 public partial class GameManager : MonoBehaviour
 {
+    public GameObject ball,brick,ui;
+    private BallController ballController;
+    private bool gamestart;
     private void Start(){
   
         Time.timeScale=1;

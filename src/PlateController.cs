@@ -3,6 +3,7 @@ using UnityEngine;
 public partial class PlateController : MonoBehaviour
 {
     public int plateSpeed=10;
+    private Rigidbody2D rb2D;
     void Start()
     {
         rb2D=GetComponent<Rigidbody2D>();
