@@ -1,7 +1,7 @@
 using UnityEngine;
 
 
-public partial class BallController : MonoBehaviour
+public class BallController : MonoBehaviour
 {
     public int speed=10;
     public GameObject plate;

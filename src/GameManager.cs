@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
-public partial class GameManager : MonoBehaviour
+public class GameManager : MonoBehaviour
 {
     public GameObject ball,brick,ui;
     private BallController ballController;

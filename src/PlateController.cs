@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class PlateController : MonoBehaviour
+public class PlateController : MonoBehaviour
 {
     public int plateSpeed=10;
     private Rigidbody2D rb2D;
